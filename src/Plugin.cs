@@ -8,7 +8,7 @@ namespace InfiniteEnergy;
 [BepInPlugin(PluginInfo.PLUGIN_GUID, PluginInfo.PLUGIN_NAME, PluginInfo.PLUGIN_VERSION)]
 public class Plugin : BaseUnityPlugin
 {
-    internal static new ManualLogSource Log = null!;
+    internal static ManualLogSource Log = null!;
     internal static ConfigEntry<bool> Enabled = null!;
 
     private void Awake()
